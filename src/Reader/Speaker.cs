@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 using System.Speech.Synthesis;
-using System.Speech.Synthesis.TtsEngine;
 using SpeechLib;
 using Dravebex;
 
@@ -23,6 +22,18 @@ namespace Reader
         string tmpFile;
         bool IsWordVoice = false;
         bool HasReg = false;
+        // Where the spoken string starts in txtSpeak; Word events index the spoken string.
+        int spokenOffset;
+
+        public Speaker()
+        {
+            InitializeComponent();
+            voice = new SpVoice();
+            voice.Word += voice_Word;
+            tmpFile = AppDomain.CurrentDomain.BaseDirectory + "tmp.rtf";
+            IsReg();
+            IsWordVoice2();
+        }
 
         void IsWordVoice2()
         {
@@ -67,7 +78,7 @@ namespace Reader
             // A RichTextBox only shows its selection while focused, so focus is taken before each
             // word is highlighted.
             this.txtSpeak.Focus();
-            this.txtSpeak.SelectionStart = CharacterPosition;
+            this.txtSpeak.SelectionStart = spokenOffset + CharacterPosition;
             this.txtSpeak.SelectionLength = Length;
         }
 
@@ -231,6 +242,7 @@ namespace Reader
             voice.Speak(txt, SpFlags);
             voice.WaitUntilDone(30000);
             SpFileStream.Close();
+            voice.AudioOutputStream = null;
         }
 
         private void SelectVoice()
@@ -277,6 +289,7 @@ namespace Reader
                 {
                     txt = PitchStr + txt;
                 }
+                spokenOffset = this.txtSpeak.Text.Length - txt.Length;
                 voice.Speak(txt, SpeechLib.SpeechVoiceSpeakFlags.SVSFlagsAsync | SpeechLib.SpeechVoiceSpeakFlags.SVSFIsXML);
                 tsBtnPause.Enabled = true;
                 tsbRun.Enabled = false;
@@ -376,6 +389,7 @@ namespace Reader
             try
             {
                 this.SelectVoice();
+                spokenOffset = this.txtSpeak.SelectionStart;
                 // Reads only the selected text. The pitch tag that Speak adds is not applied here.
                 voice.Speak(this.txtSpeak.SelectedText, SpeechLib.SpeechVoiceSpeakFlags.SVSFlagsAsync | SpeechLib.SpeechVoiceSpeakFlags.SVSFIsXML);
                 tsBtnPause.Enabled = true;

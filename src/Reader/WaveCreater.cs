@@ -8,7 +8,7 @@ using System.IO;
 using Microsoft.Win32;
 using System.Text.RegularExpressions;
 using Reader.Class;
-using Dravebex.Common;
+using SpVoice = SpeechLib.SpVoice;
 namespace Reader
 {
     /// <summary>
@@ -176,7 +176,7 @@ namespace Reader
                                 // per file and compute 60, nextIndex is clamped from 90 to 65, so
                                 // the name runs from word 60 to word 64.
                                 int nextIndex = compute + perWords;
-                                if (nextIndex + 1 >= wordInfoList.Count)
+                                if (nextIndex >= wordInfoList.Count)
                                 {
                                     nextIndex = wordInfoList.Count;
                                 }
@@ -470,7 +470,7 @@ namespace Reader
 
             cboSolutions.Items.Clear();
 
-            List<string> lstSolutionNames = Constant.voiceManager.GetSolutions();
+            List<string> lstSolutionNames = new List<string>(Constant.voiceManager.GetSolutions());
 
             //开始初始化
             foreach (string str in lstSolutionNames)

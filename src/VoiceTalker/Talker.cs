@@ -191,6 +191,7 @@ namespace VoiceTalker
             // Blocks until async speech has finished, so the file is complete before Close.
             voice.WaitUntilDone(-1);
             file.Close();
+            voice.AudioOutputStream = null;
         }
         #endregion
 
