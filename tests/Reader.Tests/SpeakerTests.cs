@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Reader.Tests
 {
-    public class SpeakerTests : FormTests
+    public class SpeakerTests : TestFolder
     {
         static Speaker Open()
         {

@@ -16,12 +16,12 @@ namespace Reader.Tests
     /// Each test runs in a folder of its own, as the program's working folder, with the two voices
     /// that the tests name installed.
     /// </summary>
-    public abstract class FormTests : IDisposable
+    public abstract class TestFolder : IDisposable
     {
         protected readonly string Folder = Path.Combine(Path.GetTempPath(), "reader-" + Guid.NewGuid().ToString("N"));
         readonly string home = Environment.CurrentDirectory;
 
-        protected FormTests()
+        protected TestFolder()
         {
             Environment.SetEnvironmentVariable("SPEECHLIB_VOICES", "cmn,en-US");
             Directory.CreateDirectory(Path.Combine(Folder, "c"));
