@@ -57,6 +57,7 @@ namespace Reader.Tests
             SafeGuard.SetRunTime(-121);
             Assert.Equal(kept == null ? -120 : (int)kept + 1, SafeGuard.GetRunTime());
             Assert.Equal(SafeGuard.GetRunTime(), Registry.CurrentUser.OpenSubKey(keyName).GetValue("RunTime"));
+            Registry.CurrentUser.CreateSubKey(keyName).SetValue("RunTime", kept ?? -121);
 
             string tmpFile = AppDomain.CurrentDomain.BaseDirectory + "tmp.rtf";
             File.Delete(tmpFile);
