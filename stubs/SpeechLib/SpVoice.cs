@@ -154,6 +154,8 @@ namespace SpeechLib
                     Thread.Sleep(20);
                     lock (queue)
                     {
+                        if (utterance.Cancelled)
+                            break;
                         long now = clock.ElapsedMilliseconds;
                         int start = utterance.Position;
                         if (!paused)
@@ -162,7 +164,7 @@ namespace SpeechLib
                         Device(utterance.Pcm, start, utterance.Position - start);
                         for (; utterance.Next < utterance.Words.Count && utterance.Words[utterance.Next][2] <= utterance.Position; utterance.Next++)
                             Raise(utterance.Words[utterance.Next]);
-                        if (utterance.Cancelled || utterance.Position >= utterance.Pcm.Length)
+                        if (utterance.Position >= utterance.Pcm.Length)
                             break;
                     }
                 }
