@@ -150,6 +150,20 @@ namespace Reader.Tests
         }
 
         [Fact]
+        public void ReadingWithoutAReaderOrAnyVoiceSaysWhatIsMissing()
+        {
+            Speaker speaker = Open();
+            Text(speaker).Text = "not read";
+            Ui.Get<ComboBox>(speaker, "cboVoices").Text = "";
+            Assert.Equal(new[] { "MessageBoxForm:提示" }, Ui.Dialogs(() => Read(speaker)));
+
+            Environment.SetEnvironmentVariable("SPEECHLIB_VOICES", "none");
+            Ui.Get<ToolStripMenuItem>(speaker, "menuReFresh").PerformClick();
+            Assert.Equal(new[] { "MessageBoxForm:错误" }, Ui.Dialogs(() => Read(speaker)));
+            Assert.False(Ui.Pump(() => Text(speaker).SelectionLength > 0, 1000));
+        }
+
+        [Fact]
         public void NextAndPreviousMoveBySentence()
         {
             Speaker speaker = Open();
