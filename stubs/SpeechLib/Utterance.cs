@@ -63,7 +63,8 @@ namespace SpeechLib
                 }
                 else if (name == "silence" && int.TryParse(Attribute(attributes, "msec"), out value))
                 {
-                    audio.Write(new byte[value * Espeak.SampleRate / 1000 * 2], 0, value * Espeak.SampleRate / 1000 * 2);
+                    byte[] silence = new byte[value * Espeak.SampleRate / 1000 * 2];
+                    audio.Write(silence, 0, silence.Length);
                 }
                 else if (name == "voice")
                 {
