@@ -237,12 +237,18 @@ namespace Reader
             voice.AudioOutputStream = SpFileStream;
 
             txt = this.txtSpeak.Text;
-            // The call is async, so WaitUntilDone is what keeps the stream open while rendering.
-            // It waits at most 30000 ms before Close runs.
-            voice.Speak(txt, SpFlags);
-            voice.WaitUntilDone(30000);
-            SpFileStream.Close();
-            voice.AudioOutputStream = null;
+            try
+            {
+                // The call is async, so WaitUntilDone is what keeps the stream open while rendering.
+                // It waits with no time limit, so a long text is rendered whole before Close runs.
+                voice.Speak(txt, SpFlags);
+                voice.WaitUntilDone(-1);
+            }
+            finally
+            {
+                SpFileStream.Close();
+                voice.AudioOutputStream = null;
+            }
         }
 
         private void SelectVoice()

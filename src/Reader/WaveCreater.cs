@@ -309,8 +309,14 @@ namespace Reader
                 catch (System.Exception ex)
                 {
                     // A failing word is only logged; compute still advances, so later file
-                    // boundaries do not shift.
+                    // boundaries do not shift. A file that could not be finished or started leaves
+                    // no output stream, and later words would go to no file, so the run stops.
                     Console.WriteLine(ex.Message);
+                    if (voice.AudioOutputStream == null)
+                    {
+                        Dravebex.Common.Dialog.Error(ex.Message);
+                        return;
+                    }
                 }
 
                 compute++;
@@ -338,12 +344,27 @@ namespace Reader
                     voice.AudioOutputStream = null;
 
                     MP3Converter mp3converter = new MP3Converter();
-                    mp3converter.ToMp3(FILENAME, FILENAME.Replace(".wav", ".mp3"));
+                    try
+                    {
+                        mp3converter.ToMp3(FILENAME, FILENAME.Replace(".wav", ".mp3"));
+                    }
+                    catch (System.Exception ex)
+                    {
+                        // The wav is kept, and the run says it failed.
+                        Dravebex.Common.Dialog.Error(ex.Message);
+                        return;
+                    }
                     File.Delete(FILENAME);
                 }
 
             }
 
+            // With no words the loop never closes the first stream.
+            if (wordInfoList.Count == 0)
+            {
+                fstream.Close();
+                voice.AudioOutputStream = null;
+            }
 
             Dravebex.Common.Dialog.Info("处理完成。");
 
@@ -423,6 +444,9 @@ namespace Reader
 
                 }
 
+                // Closed and detached so the wav is complete and released.
+                fstream.Close();
+                voice.AudioOutputStream = null;
             }
             catch (System.Exception ex)
             {

@@ -22,14 +22,27 @@ namespace Reader.Tests
             return maker;
         }
 
-        static string[] Make(WaveCreater maker, string output, int perFile, string naming)
+        /// <summary>
+        /// Presses 生成mp3; gives the windows that it opened.
+        /// </summary>
+        static List<string> Start(WaveCreater maker, string output, int perFile, string naming)
         {
             Ui.Get<NumericUpDown>(maker, "numWordCountPerFile").Value = perFile;
             Ui.Get<TextBox>(maker, "txtPath").Text = output;
             Ui.Get<RadioButton>(maker, naming).Checked = true;
-            Assert.Equal(new[] { "MessageBoxForm:提示" }, Ui.Dialogs(() => Ui.Get<Button>(maker, "btnExecute").PerformClick()));
+            return Ui.Dialogs(() => Ui.Get<Button>(maker, "btnExecute").PerformClick());
+        }
+
+        static string[] Files(string folder)
+        {
+            return Directory.GetFiles(folder).Select(Path.GetFileName).OrderBy(name => name).ToArray();
+        }
+
+        static string[] Make(WaveCreater maker, string output, int perFile, string naming)
+        {
+            Assert.Equal(new[] { "MessageBoxForm:提示" }, Start(maker, output, perFile, naming));
             Assert.Equal("正在处理7/7", Ui.Get<ToolStripStatusLabel>(maker, "lblProcess").Text);
-            return Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(name => name).ToArray();
+            return Files(output);
         }
 
         static double Seconds(string lyric)
@@ -65,6 +78,32 @@ namespace Reader.Tests
             Assert.Equal(new[] { "001.lrc", "001.mp3", "002.lrc", "002.mp3", "003.lrc", "003.mp3" }, Make(maker, output, 3, "radioSeqNum"));
             Directory.Delete(output, true);
             Assert.Equal("apple.lrc", Make(maker, output, 1, "radioWordMark")[0]);
+
+            // The hidden wav button writes all the words into one wav and lets it go.
+            Ui.Call(maker, "btnWav_Click", null, EventArgs.Empty);
+            using (FileStream wav = File.Open("0002.wav", FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                Assert.True(wav.Length > 44 * 1000, "the words' speech");
+        }
+
+        [Fact]
+        public void AFileThatCannotBeWrittenStopsTheRunWithAnError()
+        {
+            Constant.voiceManager.SetSolution("单词", "单词_en-US");
+            WaveCreater maker = new WaveCreater("apple n.苹果\nbook n.书\nand/or conj.和/或");
+            maker.Show();
+            Ui.Get<ComboBox>(maker, "cboSolutions").Text = "单词";
+            string output = Path.Combine(Folder, "out");
+
+            // A folder stands where 002.mp3 goes: the wav is kept.
+            Directory.CreateDirectory(Path.Combine(output, "002.mp3"));
+            Assert.Equal(new[] { "MessageBoxForm:错误" }, Start(maker, output, 2, "radioSeqNum"));
+            Assert.Equal(new[] { "001.lrc", "001.mp3", "002.lrc", "002.wav" }, Files(output));
+
+            // "and/or" names a file in a folder that is not there.
+            Directory.Delete(output, true);
+            Assert.Equal(new[] { "MessageBoxForm:错误" }, Start(maker, output, 1, "radioWordMark"));
+            Assert.Equal(new[] { "apple.lrc", "apple.mp3", "book.lrc", "book.mp3" }, Files(output));
+            Assert.Equal("正在处理2/3", Ui.Get<ToolStripStatusLabel>(maker, "lblProcess").Text);
         }
 
         [Fact]

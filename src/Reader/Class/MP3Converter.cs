@@ -18,14 +18,16 @@ namespace Reader.Class
             try
             {
                 WaveStream inStream = new WaveStream(inFile);
-                m_Config = new Mp3WriterConfig(inStream.Format);
-                // The value 32 is written into the LAME header's bitrate field for every file;
-                // changing it changes output size and quality.
-                m_Config.Mp3Config.format.lhv1.dwBitrate = 32; // 设置音质，可更改其它值
+                System.IO.FileStream outFileStream = null;
                 try
                 {
+                    m_Config = new Mp3WriterConfig(inStream.Format);
+                    // The value 32 is written into the LAME header's bitrate field for every file;
+                    // changing it changes output size and quality.
+                    m_Config.Mp3Config.format.lhv1.dwBitrate = 32; // 设置音质，可更改其它值
                     // 定义输出流
-                    Mp3Writer outStream = new Mp3Writer(new System.IO.FileStream(outFile, System.IO.FileMode.Create), m_Config);
+                    outFileStream = new System.IO.FileStream(outFile, System.IO.FileMode.Create);
+                    Mp3Writer outStream = new Mp3Writer(outFileStream, m_Config);
                     try
                     {
                         byte[] buff = new byte[outStream.OptimalBufferSize];
@@ -61,14 +63,20 @@ namespace Reader.Class
                 }
                 finally
                 {
+                    // The writer closes the output stream itself; this covers a writer that failed
+                    // to start.
+                    if (outFileStream != null)
+                    {
+                        outFileStream.Close();
+                    }
                     inStream.Close();
                 }
             }
             catch (Exception err)
             {
-                // Errors are only written to the console, so the caller gets no sign that the
-                // conversion failed.
+                // Written to the console and passed on, so the caller knows the conversion failed.
                 System.Console.WriteLine(err.Message);
+                throw;
             }
             Application.DoEvents();
         }
