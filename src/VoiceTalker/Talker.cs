@@ -60,7 +60,7 @@ namespace VoiceTalker
         /// Wraps runs of text in SAPI voice tags by language. A char above 128 counts as Chinese,
         /// anything else as English. For example, "ab中" gives &lt;voice
         /// required="Language=409"&gt;ab&lt;/voice&gt;&lt;voice
-        /// required="Language=804"&gt;中&lt;/voice&gt;.
+        /// required="Language=804"&gt;中&lt;/voice&gt;. &amp; and &lt; in the text are escaped.
         /// </summary>
         public static string AddXmlLangTag(string src, string englishLangID, string chineseLangID)
         {
@@ -69,6 +69,10 @@ namespace VoiceTalker
             {
                 return "";
             }
+
+            // Escaping only puts English characters in place of English ones, so the runs stay
+            // the same.
+            src = src.Replace("&", "&amp;").Replace("<", "&lt;");
 
             StringBuilder builder = new StringBuilder();
 
@@ -187,11 +191,17 @@ namespace VoiceTalker
             SpeechLib.SpFileStream file = new SpeechLib.SpFileStreamClass();
             file.Open(fileName, SpeechLib.SpeechStreamFileMode.SSFMCreateForWrite, false);
             voice.AudioOutputStream = file;
-            voice.Speak(xml, SpeechLib.SpeechVoiceSpeakFlags.SVSFlagsAsync | SpeechLib.SpeechVoiceSpeakFlags.SVSFIsXML);
-            // Blocks until async speech has finished, so the file is complete before Close.
-            voice.WaitUntilDone(-1);
-            file.Close();
-            voice.AudioOutputStream = null;
+            try
+            {
+                voice.Speak(xml, SpeechLib.SpeechVoiceSpeakFlags.SVSFlagsAsync | SpeechLib.SpeechVoiceSpeakFlags.SVSFIsXML);
+                // Blocks until async speech has finished, so the file is complete before Close.
+                voice.WaitUntilDone(-1);
+            }
+            finally
+            {
+                file.Close();
+                voice.AudioOutputStream = null;
+            }
         }
         #endregion
 

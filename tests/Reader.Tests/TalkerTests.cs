@@ -13,6 +13,7 @@ namespace Reader.Tests
             Assert.Equal(@"<voice required=""Language=409"">Hi </voice><voice required=""Language=804"">你好</voice><voice required=""Language=409""> ok</voice>",
                 Talker.AddXmlLangTag("Hi 你好 ok"));
             Assert.Equal(@"<voice required=""Language=8"">中</voice><voice required=""Language=9"">a</voice>", Talker.AddXmlLangTag("中a", "9", "8"));
+            Assert.Equal(@"<voice required=""Language=409"">R&amp;D x&lt;y</voice>", Talker.AddXmlLangTag("R&D x<y"));
         }
 
         [Fact]
@@ -29,6 +30,10 @@ namespace Reader.Tests
             Assert.Equal(File.ReadAllBytes("english-voice.wav"), File.ReadAllBytes("chosen-by-tag.wav"));
             Assert.NotEqual(File.ReadAllBytes("chinese-voice.wav"), File.ReadAllBytes("chosen-by-tag.wav"));
             Assert.True(new FileInfo("mixed.wav").Length > 3 * new FileInfo("english-voice.wav").Length);
+
+            // After a file the voice speaks to the speakers again.
+            talker.SpeakText("done");
+            talker.Stop();
         }
     }
 }
