@@ -49,16 +49,14 @@ namespace Reader
             // RemoveEmptyEntries drops blanks, so "单词_sr6;;拼读_sr7;" gives two items.
             return item.Split(new char[] { ';' }, StringSplitOptions.RemoveEmptyEntries);
         }
-        public void SetSoltionItems(string solution)
+        public void SetSolutionItems(string solution)
         {
-            string item = "";
             // Constant.VoiceInfos is replaced with a new list on every call, so earlier entries
             // are discarded.
             Constant.VoiceInfos = new List<VoiceInfo>();
             foreach (string i in GetSolutionItems(solution))
             {
                 if (i == "") continue;
-                item += i + ";";
                 VoiceInfo voiceInfo = new VoiceInfo();
                 // An item without "_" makes IndexOf return -1, and Substring then throws
                 // ArgumentOutOfRangeException.

@@ -112,7 +112,7 @@ namespace Reader
             string timeContent = "[00:00.00]";
 
             // Runs before the loop reads Constant.VoiceInfos.
-            Constant.voiceManager.SetSoltionItems(cboSolutions.Text);
+            Constant.voiceManager.SetSolutionItems(cboSolutions.Text);
 
             //得到每个音频文件包含的单词数
             try

@@ -128,7 +128,7 @@ namespace Reader.Tests
             Assert.Equal(!bracket, WaveCreater.BracketHandle);
             WaveCreater.BracketHandle = bracket;
 
-            Constant.voiceManager.SetSoltionItems("新方案");
+            Constant.voiceManager.SetSolutionItems("新方案");
             Assert.Equal(new[] { "单词 en-US", "拼读 en-US", "词义 cmn" }, Constant.VoiceInfos.Select(v => v.VoiceType + " " + v.Name));
 
             dialogs = Ui.Dialogs(() => new ConfigForm().ShowDialog(), form =>
