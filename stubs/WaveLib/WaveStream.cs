@@ -17,14 +17,6 @@ namespace WaveLib
             get { return reader.WaveFormat; }
         }
 
-        /// <summary>
-        /// The bytes of audio.
-        /// </summary>
-        public long Length
-        {
-            get { return reader.Length; }
-        }
-
         public int Read(byte[] buffer, int offset, int count)
         {
             return reader.Read(buffer, offset, count);

@@ -32,8 +32,6 @@ namespace Reader.Class
                     {
                         byte[] buff = new byte[outStream.OptimalBufferSize];
                         int ret;
-                        int pos = 0;
-                        int len = (int)inStream.Length;
                         Cursor.Current = Cursors.WaitCursor;
                         try
                         {
@@ -43,7 +41,6 @@ namespace Reader.Class
                                 // repainting while the conversion runs on the UI thread.
                                 Application.DoEvents();
                                 outStream.Write(buff, 0, ret);
-                                pos += ret;
                                 Application.DoEvents();
                             }
                         }
