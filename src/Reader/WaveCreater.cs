@@ -59,8 +59,8 @@ namespace Reader
             // Order matters because tags contain one another. "adv." and "pron." must be removed
             // before "v." and "n.", or letters would be left behind. Replace strips every
             // occurrence anywhere in the meaning, not only a leading tag.
-            string[] souces = new string[] { "pron.", "adv.", "adj.", "art.", "prep.", "conj.", "interj.", "num.", "aux.", "int.", "ad.", "&", "vt.", "vi.", "v.", "a.", "n." };
-            foreach (string str in souces)
+            string[] tags = new string[] { "pron.", "adv.", "adj.", "art.", "prep.", "conj.", "interj.", "num.", "aux.", "int.", "ad.", "&", "vt.", "vi.", "v.", "a.", "n." };
+            foreach (string str in tags)
                 result = result.Replace(str, "");
 
             result = result.Replace("...", "某某").Replace("…", "某某");
@@ -395,10 +395,6 @@ namespace Reader
                 {
                     try
                     {
-                        string wordname = word.Word;
-                        string wordmeaning = word.Meaning;
-                        Voice voiceStruct = new Voice();
-
                         foreach (VoiceInfo voiceInfo in Constant.VoiceInfos)
                         {
                             outputtext = "";
@@ -411,12 +407,10 @@ namespace Reader
                                     break;
                                 case VoiceType.拼读:
 
-                                    wordname = word.Word;
                                     outputtext = Spell(word.Word);
                                     break;
                                 case VoiceType.词义:
 
-                                    wordmeaning = word.Meaning;
                                     outputtext = Filter(word.Meaning);
                                     break;
 
