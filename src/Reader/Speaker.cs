@@ -236,7 +236,6 @@ namespace Reader
             SpFileStream.Open(wavFileName, SpFileMode, false);
             voice.AudioOutputStream = SpFileStream;
 
-            txt = this.txtSpeak.Text;
             try
             {
                 // The call is async, so WaitUntilDone is what keeps the stream open while rendering.
