@@ -11,7 +11,7 @@ namespace VoiceTalker
         // Singleton. 
         static Talker talker;
 
-        // The serivce provider.
+        // The service provider.
         private SpeechLib.SpVoice voice;
         #endregion
 
